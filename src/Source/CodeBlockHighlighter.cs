@@ -14,7 +14,6 @@ namespace Valbeto.FreeTextBoxWraper
 			Aylar.Highlight.Highlighter   highlighter = new Highlighter();
 			string language=m.Groups["language"].Value;
 			string code=m.Groups["code"].Value;
-			string image=m.Groups["image"].Value;
 			if(this.InputIsHtmlEncoded)
 				code=Aylar.Highlight.Global.GetCleanInput(code);
 			string highlightedCode =highlighter.Highlight(code, language).Replace("\n\n","<br />").Replace("\n","<br />");
