@@ -145,10 +145,10 @@ namespace Valbeto.FreeTextBoxWraper
 
 			foreach(Smiley smiley in _smilies)
 			{
-				Items.Add(GetBar(smiley));
+				Items.Add(GetItem(smiley));
 			}
 		}
-		private ToolbarListItem GetBar(Smiley smiley)
+		private ToolbarListItem GetItem(Smiley smiley)
 		{
 			return new ToolbarListItem(smiley.SmileyText + " - " + smiley.SmileyCode, "[" + smiley.SmileyCode + "]");
 		}		
