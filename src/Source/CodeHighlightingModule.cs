@@ -7,7 +7,7 @@ namespace Valbeto.FreeTextBoxWraper
 		public CodeHighlightingModule()
 		{
 		}
-		private void csa_BeforeProcessPost(IContent content, CSPostEventArgs e)
+		private void csa_PreRenderPost(IContent content, CSPostEventArgs e)
 		{
 			if ((e.ApplicationType == ApplicationType.Weblog || e.ApplicationType == ApplicationType.Forum) &&
 				(e.State ==ObjectState.Create || e.State ==ObjectState.Update || e.State ==ObjectState.Runtime))
@@ -21,7 +21,7 @@ namespace Valbeto.FreeTextBoxWraper
 		
 		public void Init(CSApplication csa, XmlNode node)
 		{
-			csa.PreRenderPost+=new CSPostEventHandler(csa_BeforeProcessPost);
+			csa.PreRenderPost+=new CSPostEventHandler(csa_PreRenderPost);
 		}
 
 
